@@ -26,10 +26,10 @@ namespace ChAlumna.Models {
 		
 		/// <summary>
 		/// SQL Server fills this identity column. With IsDbGenerated the value is left out of
-		/// inserts, and AutoSync.Always reads it back after each insert and update, so any value
+		/// inserts, and AutoSync.OnInsert reads it back after each insert, so any value
 		/// assigned here is overwritten.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_trueid", AutoSync=AutoSync.Always, DbType="BigInt NOT NULL IDENTITY", IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_trueid", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public long trueid
 		{
 			get
@@ -169,7 +169,7 @@ namespace ChAlumna.Models {
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_trueid", AutoSync=AutoSync.Always, DbType="BigInt NOT NULL IDENTITY", IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_trueid", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public long trueid
 		{
 			get

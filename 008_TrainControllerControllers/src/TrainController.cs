@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Text.RegularExpressions;
 
-using ChAlumna.Common;
 using ChAlumna.Controllers;
 
 
@@ -36,7 +35,7 @@ namespace TrainController.Controllers
 					strPostData.Replace("Txt_CZ=", String.Format("Txt_CZ={0}", EscapeFormValue(Params["Txt_CZ"])));
 				}
 				strPostData.Replace("Rb_Type=", String.Format("Rb_Type={0}", strType));
-				Chsword.HttpProc proc = new Chsword.HttpProc("http://www.shike.org.cn/FindResult.asp");
+				Chsword.HttpProc proc = new Chsword.HttpProc(System.Configuration.ConfigurationManager.AppSettings["TrainTimetableUrl"] ?? "http://www.shike.org.cn/FindResult.asp");
 				proc.strPostdata = strPostData.ToString();
 				String strHtml = proc.Proc();
 				

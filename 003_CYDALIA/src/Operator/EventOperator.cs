@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using CYDALIA.Model;
-using CYDALIA.Common;
-using CYDALIA.Core;
 
 namespace CYDALIA.Operator
 {

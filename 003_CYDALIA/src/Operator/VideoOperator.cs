@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using CYDALIA.Abstractions;
-using CYDALIA.Core;
 namespace CYDALIA.Operator
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.Linq;
 using CYDALIA.Operator;
 using CYDALIA.Abstractions;
-using CYDALIA.Core;
 using CYDALIA.Model;
 
 namespace CYDALIA.SQLServerImplement

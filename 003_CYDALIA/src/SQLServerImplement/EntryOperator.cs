@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using CYDALIA.Operator;
 using CYDALIA.Abstractions;
-using CYDALIA.Core;
 using Newtonsoft.Json;
 using CYDALIA.Model;
 
@@ -47,7 +46,7 @@ namespace CYDALIA.SQLServerImplement
                 // Versions are queued for deletion before the entry they reference.
                 db.EntryVersion.DeleteAllOnSubmit(evs);
                 db.Entry.DeleteOnSubmit(e);
-                db.SaveChanges();
+                db.SubmitChanges();
 
             }
         }
@@ -63,7 +62,7 @@ namespace CYDALIA.SQLServerImplement
             {
                 var ev = db.EntryVersion.FirstOrDefault(c => c.ID == versionId);
                 ev.Status = (int)EntryStatus.Vandalized;
-                db.SaveChanges();
+                db.SubmitChanges();
             }
         }
 
@@ -82,7 +81,7 @@ namespace CYDALIA.SQLServerImplement
                 var entry = db.Entry.Where(c => c.ID == ev.EntryID).SingleOrDefault();
                 entry.CurrentID = ev.ID;
 
-                db.SaveChanges();
+                db.SubmitChanges();
             }
         }
 
@@ -112,9 +111,9 @@ namespace CYDALIA.SQLServerImplement
                     entry.UpdateTime = time;
                     entry.EditCount = 1;
 
-                    db.AddToEntry(entry as Entry);
+                    db.Entry.InsertOnSubmit(entry as Entry);
                     // Saved here so the entry gets its ID before the version references it.
-                    db.SaveChanges();
+                    db.SubmitChanges();
                 }
 
                 //插入version
@@ -127,15 +126,15 @@ namespace CYDALIA.SQLServerImplement
                 entryVersion.Reference = entryVersion.Reference ?? "";
                 // Tags are stored as JSON in Ext; "a,b" becomes two tags, and an empty string
                 // gives one empty tag.
-                entryVersion.Ext = JavaScriptConvert.SerializeObject(new EntryExt { Tags = tags.Split(',').ToList<string>() });
+                entryVersion.Ext = JsonConvert.SerializeObject(new EntryExt { Tags = tags.Split(',').ToList<string>() });
 
-                db.AddToEntryVersion(entryVersion as EntryVersion);
+                db.EntryVersion.InsertOnSubmit(entryVersion as EntryVersion);
                 // The version must be saved to get its ID before the entry can point to it.
-                db.SaveChanges();
+                db.SubmitChanges();
 
                 //更新当前版本
                 entry.CurrentID = entryVersion.ID;
-                db.SaveChanges();
+                db.SubmitChanges();
             }
             return true;
         }
