@@ -1,9 +1,8 @@
 using System;
 using System.Configuration;
-using System.Data.Common;
-using System.Data.Linq;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Collections.Generic;
 using System.Web;
 using ChAlumna.Models;
@@ -17,7 +16,7 @@ class Program
 {
 	static void Main()
 	{
-		using (var db = new DataClasses1DataContext(Open("ChAlumna.Models.Properties.Settings.sq_dortanoConnectionString", "ChAlumna.sql")))
+		using (var db = new DataClasses1DataContext(SqlServerFactory.CreateDatabase("ChAlumna.Models.Properties.Settings.sq_dortanoConnectionString", "ChAlumna.sql")))
 		{
 			var province = new Province { id = 1, name = "Hebei" };
 			var log = new Log();
@@ -32,7 +31,7 @@ class Program
 				Console.WriteLine("Push {0} of log {1} to user {2}", push.id, push.Logid, push.userid);
 		}
 
-		using (var db = new CHSNSDBDataContext(Open("CHSNSDB", "CHSNSDB.sql")))
+		using (var db = new CHSNSDBDataContext(SqlServerFactory.CreateDatabase("CHSNSDB", "CHSNSDB.sql")))
 		{
 			db.Profile.InsertAllOnSubmit(new[] { new CYDALIA.Profile { UserID = 1, Name = "Li Lei", ViewCount = 12 }, new CYDALIA.Profile { UserID = 2, Name = "Han Meimei" } });
 			db.SubmitChanges();
@@ -89,20 +88,15 @@ class Program
 	/// <summary>The host's part: the site folder, the HTML encoder and the signed-in user.</summary>
 	class Site : IContext, IUser
 	{
-		public static readonly HttpServerUtilityBase Server = new HttpServerUtilityWrapper(new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null)).Server);
+		public static readonly HttpServerUtilityBase Server = new Encoder();
 		public string MapPath(string path) { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path.TrimStart('~', '/')); }
 		public long UserID { get { return 1; } }
 		public bool IsAdmin { get { return true; } }
 	}
 
-	/// <summary>The configured connection, over a new data file holding the schema.</summary>
-	static DbConnection Open(string name, string schema)
+	/// <summary>The host's server utility, as far as MessageOperator uses it.</summary>
+	class Encoder : HttpServerUtilityBase
 	{
-		var setting = ConfigurationManager.ConnectionStrings[name];
-		var connection = DbProviderFactories.GetFactory(setting.ProviderName).CreateConnection();
-		connection.ConnectionString = setting.ConnectionString;
-		File.Delete((string)new DbConnectionStringBuilder { ConnectionString = setting.ConnectionString }["Data Source"]);
-		new DataContext(connection).ExecuteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, schema)));
-		return connection;
+		public override string HtmlEncode(string s) { return WebUtility.HtmlEncode(s); }
 	}
 }

@@ -6,7 +6,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Web;
 
 namespace Stubs
 {
@@ -48,7 +47,14 @@ namespace Stubs
 			var values = request.QueryString;
 			if (request.HasEntityBody)
 				using (var reader = new StreamReader(request.InputStream, Encoding.UTF8))
-					values = HttpUtility.ParseQueryString(reader.ReadToEnd(), Encoding.UTF8);
+				{
+					values = new NameValueCollection();
+					foreach (var pair in reader.ReadToEnd().Split('&'))
+					{
+						var parts = pair.Split(new[] { '=' }, 2);
+						values[WebUtility.UrlDecode(parts[0])] = parts.Length > 1 ? WebUtility.UrlDecode(parts[1]) : "";
+					}
+				}
 			var page = Answer(request.Url.AbsolutePath, values);
 			context.Response.StatusCode = page == null ? 404 : 200;
 			context.Response.ContentType = "text/html; charset=utf-8";

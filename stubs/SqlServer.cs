@@ -2,8 +2,10 @@
 // "Stubs.SqlServer", that hands every command on to a SQLite file through Mono.Data.Sqlite,
 // rewriting the few T-SQL forms that LINQ to SQL emits and SQLite lacks.
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.IO;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
@@ -16,6 +18,26 @@ namespace Stubs
 		public override DbConnection CreateConnection()
 		{
 			return new SqlServerConnection();
+		}
+
+		/// <summary>
+		/// The named connection of the app.config, over a new data file that holds the schema
+		/// of the given script (a file beside the program).
+		/// </summary>
+		public static DbConnection CreateDatabase(string connectionName, string schemaFile)
+		{
+			var setting = ConfigurationManager.ConnectionStrings[connectionName];
+			var connection = DbProviderFactories.GetFactory(setting.ProviderName).CreateConnection();
+			connection.ConnectionString = setting.ConnectionString;
+			File.Delete((string)new DbConnectionStringBuilder { ConnectionString = setting.ConnectionString }["Data Source"]);
+			using (var command = connection.CreateCommand())
+			{
+				command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, schemaFile));
+				connection.Open();
+				command.ExecuteNonQuery();
+				connection.Close();
+			}
+			return connection;
 		}
 	}
 

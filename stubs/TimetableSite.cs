@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Text;
-using System.Web;
+using System.Net;
 
 namespace Stubs
 {
@@ -50,9 +50,9 @@ namespace Stubs
 
 		static void Row(StringBuilder page, string train, params string[] cells)
 		{
-			page.AppendFormat("<tr><td><a href=\"ti.asp?cc={0}\">{1}</a></td>", HttpUtility.UrlEncode(train), HttpUtility.HtmlEncode(train));
+			page.AppendFormat("<tr><td><a href=\"ti.asp?cc={0}\">{1}</a></td>", WebUtility.UrlEncode(train), WebUtility.HtmlEncode(train));
 			foreach (var cell in cells)
-				page.AppendFormat("<td>{0}</td>", HttpUtility.HtmlEncode(cell));
+				page.AppendFormat("<td>{0}</td>", WebUtility.HtmlEncode(cell));
 			page.Append("</tr>\n");
 		}
 	}

@@ -2,7 +2,7 @@
 // title) has a page at v/{id} with its title and its thumbnail link; any other address is 404.
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.Web;
+using System.Net;
 
 namespace Stubs
 {
@@ -25,7 +25,7 @@ namespace Stubs
 			if (!path.StartsWith("/v/") || !titles.TryGetValue(path.Substring(3), out title))
 				return null;
 			return string.Format("<html><head><title>{0}</title><link rel=\"image_src\" href=\"{1}\" /></head><body></body></html>",
-				HttpUtility.HtmlEncode(title), ThumbnailOf(path.Substring(3)));
+				WebUtility.HtmlEncode(title), ThumbnailOf(path.Substring(3)));
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
 
 namespace CYDALIA
 {
@@ -17,8 +16,8 @@ namespace CYDALIA
             {
                 html = client.DownloadString(url);
             }
-            Title = HttpUtility.HtmlDecode(Regex.Match(html, "<title>(.*?)</title>", RegexOptions.Singleline | RegexOptions.IgnoreCase).Groups[1].Value.Trim());
-            Pic = HttpUtility.HtmlDecode(Regex.Match(html, "<link rel=\"image_src\" href=\"([^\"]*)\"", RegexOptions.IgnoreCase).Groups[1].Value);
+            Title = WebUtility.HtmlDecode(Regex.Match(html, "<title>(.*?)</title>", RegexOptions.Singleline | RegexOptions.IgnoreCase).Groups[1].Value.Trim());
+            Pic = WebUtility.HtmlDecode(Regex.Match(html, "<link rel=\"image_src\" href=\"([^\"]*)\"", RegexOptions.IgnoreCase).Groups[1].Value);
         }
 
         public string Title { get; private set; }
