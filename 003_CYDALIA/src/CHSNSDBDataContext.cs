@@ -6,7 +6,6 @@ using System.Reflection;
 
 namespace CYDALIA
 {
-    [Database(Name = "CHSNSDB")]
     public class CHSNSDBDataContext : DataContext
     {
         public CHSNSDBDataContext(IDbConnection connection) : base(connection)
