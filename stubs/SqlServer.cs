@@ -144,6 +144,8 @@ namespace Stubs
 			sql = Regex.Replace(sql, @"(\r?\n){2}SELECT", ";\nSELECT");
 			sql = Regex.Replace(sql, @"CONVERT\(\w+(\([^)]*\))?,", "(");
 			sql = Regex.Replace(sql, @"bigint IDENTITY\(1,1\)", "INTEGER", RegexOptions.IgnoreCase);
+			// Mono.Data.Sqlite reads smalldatetime back as text.
+			sql = Regex.Replace(sql, @"\bsmalldatetime\b", "datetime", RegexOptions.IgnoreCase);
 			Match top;
 			while ((top = Regex.Match(sql, @"SELECT TOP \(([^)]+)\) ")).Success)
 			{

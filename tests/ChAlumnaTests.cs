@@ -85,14 +85,20 @@ namespace Tests
 			{
 				var log = new Log();
 				var push = new Push { userid = 3, PushTime = DateTime.Today, Log = log };
+				new Push { userid = 4, PushTime = DateTime.Today, Log = log };
 				db.GetTable<Log>().InsertOnSubmit(log);
 				db.SubmitChanges();
 				Assert.Equal(log.id, push.Logid);
-				Assert.Single(db.GetTable<Push>().Where(p => p.Logid == log.id));
+			}
+			using (var db = new DataClasses1DataContext(connection))
+			{
+				// Following a Push's Log runs a query while the pushes are still being read.
+				foreach (var push in db.GetTable<Push>())
+					Assert.Equal(push.Logid, push.Log.id);
 
-				push.Log = null;
+				db.GetTable<Push>().Single(p => p.userid == 3).Log = null;
 				db.SubmitChanges();
-				Assert.Empty(db.GetTable<Push>().Where(p => p.userid == 3));
+				Assert.Equal(new[] { 4L }, db.GetTable<Push>().Select(p => p.userid).ToArray());
 			}
 		}
 	}
