@@ -176,7 +176,7 @@ namespace Tests
         }
 
         [Fact]
-        public void VideosTakeTitleAndThumbnailFromTheirPageAndAreRemovedOnlyByTheirOwner()
+        public void VideosTakeTitleAndThumbnailFromTheirPageAreRetitledAndAreRemovedOnlyByTheirOwner()
         {
             var videos = new VideoOperator();
             using (var site = new VideoSite(new Dictionary<string, string> { { "a", "Graduation & party" }, { "b", "Campus" } }))
@@ -187,13 +187,17 @@ namespace Tests
 
                 var list = videos.List(1, 1, 10);
                 Assert.Equal(new[] { "Mine", "Graduation & party" }, list.Select(v => v.Title));
+
+                long[] ids = list.Select(v => v.ID).ToArray();
+                videos.Update(new SuperNote { ID = ids[1], Title = "Graduation" });
+                list = videos.List(1, 1, 10);
+                Assert.Equal(new[] { "Mine", "Graduation" }, list.Select(v => v.Title));
                 Assert.Equal(site.ThumbnailOf("a"), list[1].Faceurl);
 
-                long[] ids = list.Select(v => ((SuperNote)v).ID).ToArray();
                 videos.Remove(2, ids);
                 Assert.Equal(2, videos.List(1, 1, 10).Count);
                 videos.Remove(1, ids[0]);
-                Assert.Equal(new[] { "Graduation & party" }, videos.List(1, 1, 10).Select(v => v.Title));
+                Assert.Equal(new[] { "Graduation" }, videos.List(1, 1, 10).Select(v => v.Title));
             }
         }
 

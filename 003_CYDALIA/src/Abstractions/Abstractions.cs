@@ -44,6 +44,7 @@ namespace CYDALIA.Abstractions
 
     public interface ISuperNote
     {
+        long ID { get; set; }
         byte Type { get; set; }
         string Url { get; set; }
         string Title { get; set; }

@@ -31,7 +31,14 @@ namespace CYDALIA.Operator
 
         public void Update(ISuperNote content)
         {
-            throw new NotImplementedException();
+            using (var cntext = DBExtInstance)
+            {
+                var note = cntext.SuperNote.FirstOrDefault(s => s.Type == (byte)CYDALIANoteType.Video && s.ID == content.ID);
+                if (note == null)
+                    return;
+                note.Title = content.Title;
+                cntext.SubmitChanges();
+            }
         }
 
 
