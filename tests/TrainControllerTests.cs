@@ -10,12 +10,23 @@ namespace Tests
 {
 	public class TrainControllerTests : IDisposable
 	{
-		readonly TimetableSite site = new TimetableSite(new Uri(ConfigurationManager.AppSettings["TrainTimetableUrl"]).Port, new Dictionary<string, Tuple<string, string>[]>
+		readonly TimetableSite site = new TimetableSiteWithScript(new Uri(ConfigurationManager.AppSettings["TrainTimetableUrl"]).Port, new Dictionary<string, Tuple<string, string>[]>
 		{
 			{ "T1", new[] { Tuple.Create("北京", "08:00"), Tuple.Create("石家庄", "10:10"), Tuple.Create("郑州", "14:30") } },
 			{ "K7", new[] { Tuple.Create("石家庄", "09:00"), Tuple.Create("北京", "12:20") } },
 			{ "A&B=1", new[] { Tuple.Create("Tang & Shan", "07:00"), Tuple.Create("北京", "09:30") } },
 		});
+
+		/// <summary>A timetable site whose results table also holds a script of its own.</summary>
+		class TimetableSiteWithScript : TimetableSite
+		{
+			public TimetableSiteWithScript(int port, IDictionary<string, Tuple<string, string>[]> trains) : base(port, trains) { }
+
+			protected override string Answer(string path, System.Collections.Specialized.NameValueCollection form)
+			{
+				return base.Answer(path, form)?.Replace("<tr><td><a", "<tr><td><script>var shown = true;</script><a");
+			}
+		}
 
 		public void Dispose()
 		{
@@ -34,7 +45,7 @@ namespace Tests
 		static string[] Rows(string msg)
 		{
 			Assert.StartsWith("<table width=\"780\"", msg);
-			Assert.EndsWith("</tr></table>", msg);
+			Assert.EndsWith("</tr></tbody></table>", msg);
 			var rows = new List<string>();
 			foreach (Match row in Regex.Matches(msg, "<tr>(<td>.*?)</tr>"))
 				rows.Add(WebUtility.HtmlDecode(Regex.Replace(row.Groups[1].Value, "(<[^>]+>)+", " ").Trim()));
@@ -48,6 +59,7 @@ namespace Tests
 			Assert.Equal(new[] { "T1 北京 08:00 郑州 14:30" }, Rows(msg));
 			Assert.Contains("<a href=\"#?cc=T1\">", msg);
 			Assert.DoesNotContain("ti.asp", msg);
+			Assert.DoesNotContain("<script", msg);
 		}
 
 		[Fact]

@@ -18,13 +18,13 @@ namespace TrainController.Controllers
 					StringBuilder("Rb_Type=&Txt_FZ=&Txt_DZ=&Txt_CC=&Txt_CZ=&imageField.x=87&imageField.y=20");
 				String strType;
 				// Any value other than "ZZ" or "CC" falls through to a station lookup.
-				if (Params["radio"].ToUpper().Equals("ZZ"))
+				if ((Params["radio"] ?? "").ToUpper().Equals("ZZ"))
 				{
 					strType = "ZZ";
 					strPostData.Replace("Txt_FZ=", String.Format("Txt_FZ={0}", EscapeFormValue(Params["Txt_FZ"])));
 					strPostData.Replace("Txt_DZ=", String.Format("Txt_DZ={0}", EscapeFormValue(Params["Txt_DZ"])));
 				}
-				else if (Params["radio"].ToUpper().Equals("CC"))
+				else if ((Params["radio"] ?? "").ToUpper().Equals("CC"))
 				{
 					strType = "CC";
 					strPostData.Replace("Txt_CC=", String.Format("Txt_CC={0}", EscapeFormValue(Params["Txt_CC"])));
@@ -48,7 +48,8 @@ namespace TrainController.Controllers
 
 				// The closing tags are added here because the regex left them out. Links to ti.asp
 				// are pointed at "#" so the copied table does not link back into the remote site.
-				PropertyBag["msg"] = String.Format("{0}</tr></table>", strHtml.Replace("ti.asp","#"));
+				// Scripts and other unsafe markup from the remote site are stripped.
+				PropertyBag["msg"] = new Ganss.Xss.HtmlSanitizer().Sanitize(String.Format("{0}</tr></table>", strHtml.Replace("ti.asp","#")));
 			}
 		}
 
