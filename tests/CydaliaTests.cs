@@ -63,10 +63,12 @@ namespace Tests
             Assert.Equal(new long[] { 2 }, friends.GetFriendsID(1));
             Assert.Equal(new[] { "Li Lei" }, friends.GetFriends(2, 1, 10).Select(u => u.Name));
             Assert.Equal("Han Meimei", friends.UserFriendInfo(2).Name);
+            Assert.Null(friends.UserFriendInfo(99));
             Assert.Equal(2, friends.GetRandoms(2).Count);
 
-            friends.Delete(2, 1);
+            Assert.True(friends.Delete(2, 1));
             Assert.Empty(friends.GetFriendsID(1));
+            Assert.False(friends.Delete(2, 1));
         }
 
         [Fact]
@@ -227,10 +229,12 @@ namespace Tests
         {
             var entries = new EntryOperator();
             UserID = 1;
-            Assert.True(entries.AddVersion(null, new Entry { Title = "Hebei University" }, new EntryVersion(), "school,hebei", this));
+            var first = new EntryVersion();
+            Assert.True(entries.AddVersion(null, new Entry { Title = "Hebei University" }, first, "school,hebei", this));
             var entry = entries.Get("Hebei University");
             Assert.True(entries.HasTitle("Hebei University"));
-            var first = entries.GetVersion(entry.CurrentID.Value);
+            Assert.Null(entry.CurrentID);
+            first = (EntryVersion)entries.GetVersion(first.ID);
             Assert.Equal("{\"Tags\":[\"school\",\"hebei\"]}", first.Ext);
             Assert.Equal((int)EntryStatus.Waiting, first.Status);
 

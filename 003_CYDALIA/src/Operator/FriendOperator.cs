@@ -18,6 +18,8 @@ namespace CYDALIA.Operator
             {
 
                 var item = db.Profile.Where(p => p.UserID == userid).Select(p => new { UserID = userid, p.Name }).FirstOrDefault();
+                if (item == null)
+                    return null;
 
                 //构造强类型对象Profile
                 Profile user = new Profile
@@ -179,6 +181,8 @@ namespace CYDALIA.Operator
                 // In the FromID to ToID direction this matches a pending or an accepted row. In
                 // the reverse direction it matches only an accepted row.
                 Friend f = db.Friend.FirstOrDefault(c => (c.ToID == ToID && c.FromID == FromID) || (c.ToID == FromID && c.FromID == ToID && c.IsTrue));
+                if (f == null)
+                    return false;
                 //删除
                 db.Friend.DeleteOnSubmit(f);
                 db.SubmitChanges();

@@ -105,6 +105,8 @@ namespace CYDALIA.Operator
                             join pout in context.Profile on m.FromID equals pout.UserID
                             join pin in context.Profile on m.ToID equals pin.UserID
                             select new { m, pout, pin }).FirstOrDefault();
+                if (type == null)
+                    return null;
                 if ((type.pin.UserID == uid) && !type.m.IsSee)
                 {
                     type.m.IsSee = true;

@@ -103,6 +103,7 @@ namespace CYDALIA.SQLServerImplement
                 else
                 {
                     //插入Entry
+                    entry.Title = entry.Title.Trim();
                     if (db.Entry.Where(c => c.Title == entry.Title.Trim()).Count() > 0)//标题重复
                         return false;
 
@@ -133,7 +134,9 @@ namespace CYDALIA.SQLServerImplement
                 db.SubmitChanges();
 
                 //更新当前版本
-                entry.CurrentID = entryVersion.ID;
+                // A waiting version becomes current only when PassWaitVersion approves it.
+                if (user.IsAdmin)
+                    entry.CurrentID = entryVersion.ID;
                 db.SubmitChanges();
             }
             return true;
