@@ -104,7 +104,7 @@ namespace CYDALIA.SQLServerImplement
                 {
                     //插入Entry
                     entry.Title = entry.Title.Trim();
-                    if (db.Entry.Where(c => c.Title == entry.Title.Trim()).Count() > 0)//标题重复
+                    if (db.Entry.Where(c => c.Title == entry.Title).Count() > 0)//标题重复
                         return false;
 
                     entry.Status = (int)EntryStatus.Normal;
