@@ -147,7 +147,7 @@ namespace CYDALIA.Operator
                 // The order by ID gives the paging a stable sequence; without it page boundaries
                 // could shift between calls and rows repeat or go missing.
                 groups = groups.OrderBy(c => c.ID);
-                return PagerExt.Pager<IGroup>(groups, page, pageSize);
+                return groups.Pager(page, pageSize);
             }
         }
         /// <summary>
@@ -166,7 +166,7 @@ namespace CYDALIA.Operator
                                                 {
                                                     ID = u.UserID,
                                                     Name = u.Name,
-                                                    Count = (long)g.Status
+                                                    Count = g.Status
                                                 });
                 return gus.ToList();
             }

@@ -11,53 +11,47 @@ namespace CYDALIA.Operator
     {
         public PagedList<MessageItemPas> GetInbox(long uid, int page, int pageSize)
         {
-            PagedList<MessageItemPas> pagedList;
-            IQueryable<MessageItemPas> query;
-            using (CHSNSDBDataContext context = base.DBExtInstance)
+            using (CHSNSDBDataContext context = DBExtInstance)
             {
-                query = from m in context.Message
-                        join p1 in context.Profile on m.FromID equals p1.UserID
-                        where m.ToID == uid && !m.IsToDel
-                        orderby m.IsSee, m.ID descending
-                        select new MessageItemPas {
-                            ID = m.ID,
-                            Username = p1.Name,
-                            UserID = p1.UserID,
-                            Title = m.Title,
-                            SendTime = m.SendTime,
-                            IsSee = m.IsSee
-                        };
-                pagedList = query.Pager<MessageItemPas>(page, pageSize);
+                var query = from m in context.Message
+                            join p1 in context.Profile on m.FromID equals p1.UserID
+                            where m.ToID == uid && !m.IsToDel
+                            orderby m.IsSee, m.ID descending
+                            select new MessageItemPas {
+                                ID = m.ID,
+                                Username = p1.Name,
+                                UserID = p1.UserID,
+                                Title = m.Title,
+                                SendTime = m.SendTime,
+                                IsSee = m.IsSee
+                            };
+                return query.Pager(page, pageSize);
             }
-            return pagedList;
         }
 
         public PagedList<MessageItemPas> GetOutbox(long uid, int page, int pageSize)
         {
-            PagedList<MessageItemPas> pagedList;
-            IQueryable<MessageItemPas> query;
-            using (CHSNSDBDataContext context = base.DBExtInstance)
+            using (CHSNSDBDataContext context = DBExtInstance)
             {
-                query = from m in context.Message
-                        join p1 in context.Profile on m.ToID equals p1.UserID
-                        where m.FromID == uid && !m.IsFromDel
-                        orderby m.ID descending
-                        select new MessageItemPas {
-                            ID = m.ID,
-                            Username = p1.Name,
-                            UserID = p1.UserID,
-                            Title = m.Title,
-                            SendTime = m.SendTime,
-                            IsSee = m.IsSee
-                        };
-                pagedList = query.Pager<MessageItemPas>(page, pageSize);
+                var query = from m in context.Message
+                            join p1 in context.Profile on m.ToID equals p1.UserID
+                            where m.FromID == uid && !m.IsFromDel
+                            orderby m.ID descending
+                            select new MessageItemPas {
+                                ID = m.ID,
+                                Username = p1.Name,
+                                UserID = p1.UserID,
+                                Title = m.Title,
+                                SendTime = m.SendTime,
+                                IsSee = m.IsSee
+                            };
+                return query.Pager(page, pageSize);
             }
-            return pagedList;
         }
 
         public void Add(IMessage m, HttpServerUtilityBase server)
         {
-            using (CHSNSDBDataContext context = base.DBExtInstance)
+            using (CHSNSDBDataContext context = DBExtInstance)
             {
                 m.Title = (m.Title == null) ? server.HtmlEncode("") : server.HtmlEncode(m.Title);
                 m.Body = m.IsHtml ? m.Body : server.HtmlEncode(m.Body);
@@ -69,9 +63,9 @@ namespace CYDALIA.Operator
 
         public void Delete(long id, MessageBoxType t, long uid)
         {
-            using (CHSNSDBDataContext context = base.DBExtInstance)
+            using (CHSNSDBDataContext context = DBExtInstance)
             {
-                Message message = context.Message.FirstOrDefault<Message>(m => (m.ID == id));
+                Message message = context.Message.FirstOrDefault(m => m.ID == id);
                 if (null != message)
                 {
                     if (t == MessageBoxType.Inbox)
@@ -97,41 +91,39 @@ namespace CYDALIA.Operator
 
         public MessageDetailsPas Details(long id, long uid)
         {
-            MessageDetailsPas pas;
-            using (CHSNSDBDataContext context = base.DBExtInstance)
+            using (CHSNSDBDataContext context = DBExtInstance)
             {
-                var type = (from m in context.Message
+                var item = (from m in context.Message
                             where m.ID == id
                             join pout in context.Profile on m.FromID equals pout.UserID
                             join pin in context.Profile on m.ToID equals pin.UserID
                             select new { m, pout, pin }).FirstOrDefault();
-                if (type == null)
+                if (item == null)
                     return null;
-                if ((type.pin.UserID == uid) && !type.m.IsSee)
+                if ((item.pin.UserID == uid) && !item.m.IsSee)
                 {
-                    type.m.IsSee = true;
+                    item.m.IsSee = true;
                     context.SubmitChanges();
                 }
-                pas = new MessageDetailsPas {
+                return new MessageDetailsPas {
                     UserInbox = new UserItemPas {
-                        ID = type.pin.UserID,
-                        Name = type.pin.Name
+                        ID = item.pin.UserID,
+                        Name = item.pin.Name
                     },
                     UserOutbox = new UserItemPas {
-                        ID = type.pout.UserID,
-                        Name = type.pout.Name
+                        ID = item.pout.UserID,
+                        Name = item.pout.Name
                     },
                     Message = new MessageItemPas { 
-                        Body = type.m.Body,
-                        ID = type.m.ID,
-                        IsSee = type.m.IsSee,
-                        SendTime = type.m.SendTime,
-                        Title = type.m.Title,
-                        IsHtml = type.m.IsHtml
+                        Body = item.m.Body,
+                        ID = item.m.ID,
+                        IsSee = item.m.IsSee,
+                        SendTime = item.m.SendTime,
+                        Title = item.m.Title,
+                        IsHtml = item.m.IsHtml
                     }
                 };
             }
-            return pas;
         }
     }
 }

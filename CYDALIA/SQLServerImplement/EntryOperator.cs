@@ -18,7 +18,7 @@ namespace CYDALIA.SQLServerImplement
             {
                 // Exact title match; callers wanting trimmed titles must trim first, as AddVersion
                 // does.
-                return db.Entry.Where(c => c.Title == title).Count<Entry>() != 0;
+                return db.Entry.Where(c => c.Title == title).Count() != 0;
             }
         }
 
@@ -127,7 +127,7 @@ namespace CYDALIA.SQLServerImplement
                 entryVersion.Reference = entryVersion.Reference ?? "";
                 // Tags are stored as JSON in Ext; "a,b" becomes two tags, and an empty string
                 // gives one empty tag.
-                entryVersion.Ext = JsonConvert.SerializeObject(new EntryExt { Tags = tags.Split(',').ToList<string>() });
+                entryVersion.Ext = JsonConvert.SerializeObject(new EntryExt { Tags = tags.Split(',').ToList() });
 
                 db.EntryVersion.InsertOnSubmit(entryVersion as EntryVersion);
                 // The version must be saved to get its ID before the entry can point to it.
@@ -146,7 +146,7 @@ namespace CYDALIA.SQLServerImplement
         {
             using (CHSNSDBDataContext db = this.DBExtInstance)
             {
-                return db.EntryVersion.FirstOrDefault(c => c.ID == versionId) as IEntryVersion;
+                return db.EntryVersion.FirstOrDefault(c => c.ID == versionId);
             }
         }
 
@@ -155,7 +155,7 @@ namespace CYDALIA.SQLServerImplement
         {
             using (CHSNSDBDataContext db = this.DBExtInstance)
             {
-                return db.Entry.FirstOrDefault(c => c.ID == entryId) as IEntry;
+                return db.Entry.FirstOrDefault(c => c.ID == entryId);
             }
         }
 
@@ -163,7 +163,7 @@ namespace CYDALIA.SQLServerImplement
         {
             using (CHSNSDBDataContext db = this.DBExtInstance)
             {
-                return db.Entry.FirstOrDefault(c => c.Title == title) as IEntry;
+                return db.Entry.FirstOrDefault(c => c.Title == title);
             }
         }
     }
